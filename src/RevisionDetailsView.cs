@@ -11,7 +11,6 @@ using DevExpress.Utils;
 using DevExpress.XtraLayout;
 using DevExpress.XtraEditors;
 
-using VaultExplorer.Common.Entities.SDK.RevisionEntities;
 using VaultExplorer.Common.EventArguments;
 using VaultExplorer.Common.Enums;
 using VaultExplorer.Common.Utils;
@@ -133,7 +132,7 @@ namespace VaultExplorer.Controls.Views
         public void PrepareForDynamicAdd()
         {
             this.SuspendLayout();
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = AutoScaleMode.Dpi;
             this.ResumeLayout();
         }
@@ -666,12 +665,14 @@ namespace VaultExplorer.Controls.Views
 
                 var deviceTypeHrid = vaultData.Revision.GetParameterByName("Device-Type-HRID");
                 var filename = string.Empty;
+                var resolved = false;
 
                 // An image path is resolved only when the content type or device type differs from
                 // the last call, or when the revision has no Device-Type-HRID parameter. Otherwise
-                // filename stays empty.
+                // the image stays as it is.
                 if (string.IsNullOrWhiteSpace(lastContentType) || lastContentType != vaultData.Revision.GetContentTypeGUID() || lastDeviceTypeHrid != deviceTypeHrid || deviceTypeHrid == null)
                 {
+                    resolved = true;
                     lastDeviceTypeHrid = deviceTypeHrid;
 
                     // Device-class revisions use a per-device-type icon. For example, a
@@ -679,7 +680,7 @@ namespace VaultExplorer.Controls.Views
                     // AdsystemFolder\DeviceTypeImages\Resistor-32.png.
                     if (!string.IsNullOrWhiteSpace(deviceTypeHrid) && vaultData.Revision.GetContentTypeGUID().Equals(CContentTypeGuidDeviceClass))
                     {
-                        filename = System.IO.Path.Combine(Helpers.AdsystemFolder, @"DeviceTypeImages\" + deviceTypeHrid + "-32.png");
+                        filename = System.IO.Path.Combine(Helpers.AdsystemFolder, "DeviceTypeImages", deviceTypeHrid + "-32.png");
                     }
 
                     // Falls back to the content-type image when no device-type image applies.
@@ -704,7 +705,7 @@ namespace VaultExplorer.Controls.Views
                     {
                         image.BackgroundImage = Image.FromFile(filename);
                     }
-                    else
+                    else if (resolved)
                     {
                         image.BackgroundImage = null;
                     }

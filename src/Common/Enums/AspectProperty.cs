@@ -1,0 +1,12 @@
+namespace VaultExplorer.Common.Enums
+{
+    /// <summary>
+    /// Which of its summary strings an aspect reports.
+    /// </summary>
+    public enum AspectProperty
+    {
+        NoSummary,
+        Retrieving,
+        Success
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace VaultExplorer.Controls.EventArguments
+{
+    public class MenuSelectionEventArgs : EventArgs
+    {
+        public MenuItemWrapper SelectedItem { get; set; }
+    }
+}

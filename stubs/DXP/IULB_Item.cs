@@ -1,0 +1,8 @@
+// Stand-in for the DXP SDK of the vault client, which is not served here.
+namespace DXP
+{
+    public interface IULB_Item
+    {
+        string GetHRID();
+    }
+}

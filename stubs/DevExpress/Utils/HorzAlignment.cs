@@ -1,0 +1,11 @@
+// Stand-in for DevExpress (a commercial WinForms suite that no registry here serves).
+namespace DevExpress.Utils
+{
+    public enum HorzAlignment
+    {
+        Default,
+        Near,
+        Center,
+        Far
+    }
+}
