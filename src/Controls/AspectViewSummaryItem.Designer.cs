@@ -37,7 +37,6 @@ namespace VaultExplorer.Controls
             this.lblDisplayName.AutoSize = true;
             this.lblDisplayName.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lblDisplayName.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Bold);
-            this.lblDisplayName.ForeColor = System.Drawing.Color.FromArgb(0, 102, 204);
             this.lblDisplayName.Location = new System.Drawing.Point(48, 6);
             this.lblDisplayName.Name = "lblDisplayName";
             this.lblDisplayName.TabIndex = 1;

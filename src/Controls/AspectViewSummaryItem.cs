@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 
+using VaultExplorer.Common.Utils;
 using VaultExplorer.Controls.EventArguments;
 
 namespace VaultExplorer.Controls
@@ -14,6 +15,8 @@ namespace VaultExplorer.Controls
         public AspectViewSummaryItem()
         {
             InitializeComponent();
+
+            lblDisplayName.ForeColor = PaintHelper.LabelLinkColor;
         }
 
         public event EventHandler<TabClickEventArgs> OnTabClick;

@@ -71,7 +71,7 @@ namespace VaultExplorer.Controls
 
             if (selectFirst && items.Count > 0)
             {
-                Select(items[0], sender);
+                ChooseItem(items[0], sender);
             }
             else
             {
@@ -89,11 +89,11 @@ namespace VaultExplorer.Controls
 
             if (item != null)
             {
-                Select(item, sender);
+                ChooseItem(item, sender);
             }
         }
 
-        private void Select(MenuItemWrapper item, object sender)
+        private void ChooseItem(MenuItemWrapper item, object sender)
         {
             foreach (ToolStripItem menuItem in menu.Items)
             {
@@ -120,7 +120,7 @@ namespace VaultExplorer.Controls
         #region Event Handlers
         private void MenuItemClick(object sender, EventArgs e)
         {
-            Select((MenuItemWrapper)((ToolStripItem)sender).Tag, this);
+            ChooseItem((MenuItemWrapper)((ToolStripItem)sender).Tag, this);
         }
 
         protected override void OnMouseClick(MouseEventArgs e)
