@@ -17,12 +17,14 @@ namespace VaultExplorer.Controls
         const int ArrowWidth = 16;
 
         readonly List<MenuItemWrapper> items = new List<MenuItemWrapper>();
+        readonly Font boldFont;
         bool mouseOver;
 
         public DropDownImage()
         {
             InitializeComponent();
 
+            boldFont = new Font(menu.Font, FontStyle.Bold);
             SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true);
         }
 
@@ -97,7 +99,7 @@ namespace VaultExplorer.Controls
         {
             foreach (ToolStripItem menuItem in menu.Items)
             {
-                menuItem.Font = ShowBoldSelection && menuItem.Tag == item ? new Font(menu.Font, FontStyle.Bold) : menu.Font;
+                menuItem.Font = ShowBoldSelection && menuItem.Tag == item ? boldFont : menu.Font;
             }
 
             SetText(item.DisplayName);
