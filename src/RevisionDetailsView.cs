@@ -140,7 +140,7 @@ namespace VaultExplorer.Controls.Views
         #region Painting
         private void RevisionDetailsView_Paint(object sender, PaintEventArgs e)
         {
-            ControlPaint.DrawBorder(e.Graphics, e.ClipRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
+            ControlPaint.DrawBorder(e.Graphics, ClientRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
         }
         #endregion
 
@@ -514,6 +514,7 @@ namespace VaultExplorer.Controls.Views
                     {
                         if (summaryItem.Image.BackgroundImage != null)
                         {
+                            summaryItem.Image.BackgroundImage.Dispose();
                             summaryItem.Image.BackgroundImage = null;
                         }
 
@@ -530,6 +531,9 @@ namespace VaultExplorer.Controls.Views
 
                         if (found == false)
                         {
+                            // The handler is attached when the row is created, so it is removed
+                            // first to keep one click to one selection.
+                            summaryItem.OnTabClick -= Control_OnTabClick;
                             summaryItem.OnTabClick += Control_OnTabClick;
                         }
                     }
@@ -703,10 +707,12 @@ namespace VaultExplorer.Controls.Views
 
                     if (System.IO.File.Exists(filename))
                     {
+                        image.BackgroundImage?.Dispose();
                         image.BackgroundImage = Image.FromFile(filename);
                     }
                     else if (resolved)
                     {
+                        image.BackgroundImage?.Dispose();
                         image.BackgroundImage = null;
                     }
                 }));

@@ -141,11 +141,15 @@ namespace VaultExplorer.Controls.Tests
         public void RowClickShowsItsAspect()
         {
             Show("CT-A");
+            Show("CT-A");
+            var selections = 0;
+            dropDown.OnSelectionChange += (sender, e) => selections++;
 
             var name = Row("properties").Controls.Find("lblDisplayName", false).Single();
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(name, new object[] { EventArgs.Empty });
 
             AssertShown("Properties");
+            Assert.Equal(1, selections);
         }
 
         [Fact]
