@@ -184,7 +184,7 @@ namespace VaultExplorer.Controls.Views
                         {
                             // Notifications reach only the selected aspect. While Summary is
                             // selected they are dropped.
-                            selectedAspect.Item2.ReceiveNotification((object)e.Notification);
+                            selectedAspect.Item2.ReceiveNotification(e.Notification);
                         }
                     }));
                 }
@@ -654,11 +654,9 @@ namespace VaultExplorer.Controls.Views
 
                     try
                     {
-#pragma warning disable IDE0004 // Ces conversions de type sont redondantes
                         // The state colour is turned into an HTML hex string. If the conversion
                         // fails, the previous colour is kept.
-                        lblStatus.ForeColor = ColorTranslator.FromHtml("#" + PaintHelper.GetRevisionStateTrueColor((ushort)state.GetTextColor()));
-#pragma warning restore IDE0004 // Ces conversions de type sont redondantes
+                        lblStatus.ForeColor = ColorTranslator.FromHtml("#" + PaintHelper.GetRevisionStateTrueColor(state.GetTextColor()));
                     }
                     catch (Exception) { }
                 }
