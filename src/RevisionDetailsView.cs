@@ -324,10 +324,7 @@ namespace VaultExplorer.Controls.Views
                             // The tab Name is the plug-in GUID, which is also the dropdown item
                             // ID. DropDownImage_OnSelectionChange finds the page by that name. The
                             // Tag holds the aspect name that SelectedAspectName returns.
-                            var name = plugin.GUID;
-                            var text = plugin.DisplayName;
-
-                            AddTab(name, text, aspect.GetAspectName(), userControl);
+                            AddTab(plugin.GUID, plugin.DisplayName, aspect.GetAspectName(), userControl);
                         }
 
                         lastContentType = contentTypeGuid;
@@ -575,8 +572,7 @@ namespace VaultExplorer.Controls.Views
                 try
                 {
                     // Any failure is swallowed, including the case where no page is selected.
-                    var xtraTabPage = xtraTabControl.SelectedTabPage;
-                    var aspectName = xtraTabPage.Tag as string;
+                    var aspectName = xtraTabControl.SelectedTabPage.Tag as string;
 
                     var tmpTuple = aspects.FirstOrDefault(i => i.Item2.GetAspectName() == aspectName);
 
@@ -628,9 +624,7 @@ namespace VaultExplorer.Controls.Views
                     return;
                 }
 
-                var hrid = vaultData.Revision.GetHRID();
-
-                var name = hrid;
+                var name = vaultData.Revision.GetHRID();
 
                 if (!string.IsNullOrWhiteSpace(vaultData.Revision.GetComment()))
                 {
