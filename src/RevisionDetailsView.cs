@@ -202,34 +202,34 @@ namespace VaultExplorer.Controls.Views
             {
                 // controlList holds only AspectViewSummaryItem instances, so the Cast cannot fail
                 // for other types.
-                var tmpSummaryItem = controlList.Cast<AspectViewSummaryItem>().FirstOrDefault(i => i.AspectName == e.AspectName);
+                var summaryItem = controlList.Cast<AspectViewSummaryItem>().FirstOrDefault(i => i.AspectName == e.AspectName);
 
-                if (tmpSummaryItem == null)
+                if (summaryItem == null)
                     return;
 
-                var tmpAspect = aspects.FirstOrDefault(i => i.Item2.GetAspectName() == e.AspectName);
+                var tupleAspectPlugin = aspects.FirstOrDefault(i => i.Item2.GetAspectName() == e.AspectName);
 
-                if (tmpAspect == null)
+                if (tupleAspectPlugin == null)
                     return;
 
-                var tmpAspectView = tmpAspect.Item2;
-                var tmpResult = string.Empty;
+                var aspectView = tupleAspectPlugin.Item2;
+                var summary = string.Empty;
 
                 // Property values not listed leave the label empty.
                 switch (e.Property)
                 {
                     case AspectProperty.NoSummary:
-                        tmpResult = tmpAspectView.GetNoSummaryString();
+                        summary = aspectView.GetNoSummaryString();
                         break;
                     case AspectProperty.Retrieving:
-                        tmpResult = tmpAspectView.GetRetrievingSummaryString();
+                        summary = aspectView.GetRetrievingSummaryString();
                         break;
                     case AspectProperty.Success:
-                        tmpResult = tmpAspectView.GetSummaryString();
+                        summary = aspectView.GetSummaryString();
                         break;
                 }
 
-                tmpSummaryItem.TextLabel = tmpResult;
+                summaryItem.TextLabel = summary;
             }
         }
 
@@ -240,13 +240,13 @@ namespace VaultExplorer.Controls.Views
                 return;
             }
 
-            var tmpTuple = aspects.FirstOrDefault(i => i.Item2.GetAspectName() == e.AspectName);
+            var tupleAspectPlugin = aspects.FirstOrDefault(i => i.Item2.GetAspectName() == e.AspectName);
 
-            if (tmpTuple != null)
+            if (tupleAspectPlugin != null)
             {
                 // Tabs are switched through the dropdown by plug-in GUID, so the dropdown text and
                 // the selected page stay in step.
-                dropDownImage.TriggerSelectionChange(tmpTuple.Item1.GUID, null);
+                dropDownImage.TriggerSelectionChange(tupleAspectPlugin.Item1.GUID, null);
             }
         }
         #endregion
@@ -334,13 +334,13 @@ namespace VaultExplorer.Controls.Views
                         // when it is still present. Otherwise the tab whose plug-in display name
                         // was last chosen by the user is used. A content type never seen before
                         // returns null and goes straight to the display-name rule.
-                        var cachedAspectsForItemActive = GetCachedAspectName(contentTypeGuid);
+                        var cachedAspectName = GetCachedAspectName(contentTypeGuid);
 
-                        if (!string.IsNullOrWhiteSpace(cachedAspectsForItemActive))
+                        if (!string.IsNullOrWhiteSpace(cachedAspectName))
                         {
-                            SelectTab(cachedAspectsForItemActive);
+                            SelectTab(cachedAspectName);
                         }
-                        else if (cachedAspectsForItemActive == string.Empty &&
+                        else if (cachedAspectName == string.Empty &&
                                     !string.IsNullOrWhiteSpace(oldSelectedAspectName) && aspects.Any(i => i.Item2.GetAspectName() == oldSelectedAspectName))
                         {
                             SelectTab(oldSelectedAspectName);
@@ -432,7 +432,7 @@ namespace VaultExplorer.Controls.Views
 
             layoutSummary.Dock = DockStyle.Fill;
 
-            var cachedData = new List<MenuItemWrapper>();
+            var menuItems = new List<MenuItemWrapper>();
 
             // The first dropdown entry is Summary, with a null Tag. Selecting it sets
             // selectedAspect to null.
@@ -441,7 +441,7 @@ namespace VaultExplorer.Controls.Views
             menuItem.ID = "Summary";
             menuItem.DisplayName = "Summary";
 
-            cachedData.Add(menuItem);
+            menuItems.Add(menuItem);
 
             var layoutControlGroup = new LayoutControlGroup();
             layoutControlGroup.TextVisible = false;
@@ -486,12 +486,12 @@ namespace VaultExplorer.Controls.Views
                 menuItem.ID = plugin.GUID;
                 menuItem.DisplayName = plugin.DisplayName;
 
-                cachedData.Add(menuItem);
+                menuItems.Add(menuItem);
             }
 
             layoutSummary.Root.Add(layoutControlGroup);
 
-            dropDownImage.LoadItems(cachedData, true, "", null);
+            dropDownImage.LoadItems(menuItems, true, "", null);
         }
 
         private void UpdateSummaryMainPage(IEnumerable<Tuple<IPluginDescriptor, IAspectView>> aspects)
@@ -574,11 +574,11 @@ namespace VaultExplorer.Controls.Views
                     // Any failure is swallowed, including the case where no page is selected.
                     var aspectName = xtraTabControl.SelectedTabPage.Tag as string;
 
-                    var tmpTuple = aspects.FirstOrDefault(i => i.Item2.GetAspectName() == aspectName);
+                    var tupleAspectPlugin = aspects.FirstOrDefault(i => i.Item2.GetAspectName() == aspectName);
 
-                    if (tmpTuple != null)
+                    if (tupleAspectPlugin != null)
                     {
-                        tmpTuple.Item2.SetState(vault, item, revision);
+                        tupleAspectPlugin.Item2.SetState(vault, item, revision);
                     }
                 }
                 catch (Exception) { }
@@ -587,14 +587,14 @@ namespace VaultExplorer.Controls.Views
 
         private void DropDownImage_OnSelectionChange(object sender, MenuSelectionEventArgs e)
         {
-            var item = e.SelectedItem;
-            if (!string.IsNullOrWhiteSpace(item.ID))
+            var menuItem = e.SelectedItem;
+            if (!string.IsNullOrWhiteSpace(menuItem.ID))
             {
                 // selectedAspect is null when Summary is chosen. The page is matched by Name
                 // against the item ID, and only the Summary page gets a simple border.
                 selectedAspect = e.SelectedItem.Tag as Tuple<IPluginDescriptor, IAspectView>;
-                xtraTabControl.SelectedTabPage = xtraTabControl.TabPages.FirstOrDefault(i => i.Name.Equals(item.ID));
-                xtraTabControl.BorderStyle = item.ID.Equals("Summary") ? DevExpress.XtraEditors.Controls.BorderStyles.Simple : DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+                xtraTabControl.SelectedTabPage = xtraTabControl.TabPages.FirstOrDefault(i => i.Name.Equals(menuItem.ID));
+                xtraTabControl.BorderStyle = menuItem.ID.Equals("Summary") ? DevExpress.XtraEditors.Controls.BorderStyles.Simple : DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
 
                 if (isLoading == false)
                 {
@@ -772,10 +772,10 @@ namespace VaultExplorer.Controls.Views
 
         private void LblStatusTextChanged(object sender, EventArgs e)
         {
-            var tmpLbl = sender as LabelControl;
+            var label = sender as LabelControl;
 
-            if(tmpLbl!= null)
-            tmpLbl.Width = GetTextWidth(tmpLbl) + 6;
+            if(label!= null)
+            label.Width = GetTextWidth(label) + 6;
         }
 
         private void PnlHeaderResize(object sender, EventArgs e)
