@@ -592,7 +592,7 @@ namespace VaultExplorer.Controls.Views
             {
                 // selectedAspect is null when Summary is chosen. The page is matched by Name
                 // against the item ID, and only the Summary page gets a simple border.
-                selectedAspect = e.SelectedItem.Tag as Tuple<IPluginDescriptor, IAspectView>;
+                selectedAspect = menuItem.Tag as Tuple<IPluginDescriptor, IAspectView>;
                 xtraTabControl.SelectedTabPage = xtraTabControl.TabPages.FirstOrDefault(i => i.Name.Equals(menuItem.ID));
                 xtraTabControl.BorderStyle = menuItem.ID.Equals("Summary") ? DevExpress.XtraEditors.Controls.BorderStyles.Simple : DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
 
